@@ -415,16 +415,15 @@ namespace VoiceRecord
 				case eState.eRecording:
 					m_PauseButton.Text = "&Continue";
 
+					recorder.RecStop();
+
 					// Keeps the sample count so the recorder built on resume continues from the
 					// same position.
 					SampleCount = recorder.SampleCount;
-
-					recorder.RecStop();
 					recorder = null;
 					
 
-					m_PausePassedTime = TimeSpan.Parse("1:2:3");
-					m_PausePassedTime = DateTime.Now - m_RecordTime;
+					m_PausePassedTime += DateTime.Now - m_RecordTime;
 
 					state = eState.ePausing;			// Stop中
 					break;
