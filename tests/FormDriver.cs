@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,10 +13,11 @@ using Xunit;
 
 namespace Tests
 {
-	// Drives Form1 as a user does, on a UI thread of its own
+	// Drives Form1 as a user does, on one UI thread for all tests as in the program
 	public static class FormDriver
 	{
 		public static readonly string Dir = Path.Combine(Path.GetTempPath(), "VoiceRecordTests");
+		private static readonly BlockingCollection<Action> s_UiWork = new BlockingCollection<Action>();
 
 		// stubs/ on PATH, as the README's start command puts it
 		static FormDriver()
@@ -26,13 +28,25 @@ namespace Tests
 				dir = Path.GetDirectoryName(dir);
 			}
 			Environment.SetEnvironmentVariable("PATH", Path.Combine(dir, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+
+			Thread ui = new Thread(delegate ()
+			{
+				foreach (Action work in s_UiWork.GetConsumingEnumerable())
+				{
+					work();
+				}
+			});
+			ui.IsBackground = true;
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.Start();
 		}
 
 		// Shows Form1 as Main does, runs the test and closes the window
 		public static void Run(Action<Form1> test)
 		{
 			Exception error = null;
-			Thread thread = new Thread(delegate ()
+			ManualResetEvent done = new ManualResetEvent(false);
+			s_UiWork.Add(delegate
 			{
 				try
 				{
@@ -48,10 +62,9 @@ namespace Tests
 				{
 					error = ex;
 				}
+				done.Set();
 			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
+			done.WaitOne();
 			if (error != null)
 			{
 				ExceptionDispatchInfo.Capture(error).Throw();

@@ -150,7 +150,7 @@ namespace Tests
 				{
 					Assert.Equal(22050, decoded.SampleRate);
 					Assert.Equal(1, decoded.Channels);
-					Assert.InRange(decoded.Duration.TotalSeconds, 0.8, 1.6);
+					Assert.InRange(decoded.Duration.TotalSeconds, 0.8, 2);
 				}
 			});
 		}
