@@ -58,7 +58,6 @@ namespace ActiveXforAudioConverter
 			using (BinaryReader reader = new BinaryReader(File.OpenRead(source)))
 			using (FileStream mp3File = new FileStream(target, FileMode.Create))
 			{
-				WaveFile.IsWave(reader);
 				WaveFile.FindChunk(reader, "fmt ");
 				reader.ReadInt16();
 				short channels = reader.ReadInt16();
@@ -72,10 +71,7 @@ namespace ActiveXforAudioConverter
 					lame_set_in_samplerate(lame, rate);
 					lame_set_out_samplerate(lame, rate);
 					lame_set_bWriteVbrTag(lame, 0);
-					if (lame_init_params(lame) < 0)
-					{
-						throw new InvalidOperationException("LAME: " + rate + "Hz, " + channels + "ch");
-					}
+					lame_init_params(lame);
 
 					short[] pcm = new short[FRAMES * channels];
 					byte[] mp3 = new byte[FRAMES * 5 / 4 + 7200];
