@@ -195,6 +195,11 @@ namespace VoiceRecord
 					catch (Exception ex)
 					{
 						MessageBox.Show(ex.Message, "エラーメッセージ");
+						// 開いたファイルを閉じる
+						if (m_WaveFile != null)
+						{
+							m_WaveFile.Close();
+						}
 						SetButtonState(false);
 						m_ReserveTimer.Stop();
 
