@@ -525,8 +525,8 @@ namespace VoiceRecord
 
 		private void versionToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			VersionForm aaa = new VersionForm();
-			aaa.ShowDialog();
+			VersionForm versionForm = new VersionForm();
+			versionForm.ShowDialog();
 		}
 
 		private void Form1_FormClosed(object sender, FormClosedEventArgs e)
