@@ -231,8 +231,8 @@ namespace VoiceRecord
 			// resume path of PauseButton_Click.
 			recorder = new SoundRecord(	m_DeviceList.SelectedIndex,							// デバイス番号
 											Rates[RateListcomboBox.SelectedIndex],				// サンプリングレート
-											(Int16)ChannelList[m_ChannelList.SelectedIndex],	// チャンネル(1:mono,2:stereo)
-											(Int16)BitRateList[m_SampleBit.SelectedIndex],		// ビットレート(8, 16)
+											ChannelList[m_ChannelList.SelectedIndex],	// チャンネル(1:mono,2:stereo)
+											BitRateList[m_SampleBit.SelectedIndex],		// ビットレート(8, 16)
 											(state == eState.ePausing)							// ポーズ中から開始するか
 										);
 		}
