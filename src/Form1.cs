@@ -338,25 +338,20 @@ namespace VoiceRecord
 			switch(state)
 			{
 				case eState.eRecording:
-					string tempstring = "1:2:3";
-					TimeSpan ts = TimeSpan.Parse(tempstring);
 					// Shows the time since the last start or resume, plus the time recorded before
 					// the pause. For example, 10 s now plus 25 s earlier displays 00:00:35.
-					ts = (DateTime.Now - m_RecordTime) + m_PausePassedTime;
+					TimeSpan ts = (DateTime.Now - m_RecordTime) + m_PausePassedTime;
 					m_DisPlayTimer.Text = DeleteDot( ts.ToString() );
 					break;
 
 				// 再生中
 				case eState.ePlaying:
-					int xtmp;
-
 					System.Windows.Duration duration = m_PlayMusic.NaturalDuration;
 					if ( duration.HasTimeSpan )
 					{
 						// Gives the position as a percentage of the length; 30 s into a 120 s file
 						// gives 25.
-						xtmp =	(int)( m_PlayMusic.Position.TotalSeconds /  m_PlayMusic.NaturalDuration.TimeSpan.TotalSeconds * 100);
-					    m_ProgressBar.Value = xtmp;
+						m_ProgressBar.Value = (int)(m_PlayMusic.Position.TotalSeconds / m_PlayMusic.NaturalDuration.TimeSpan.TotalSeconds * 100);
 
 						m_WavTime.Text = DeleteDot(m_PlayMusic.Position.ToString()) + "/" + DeleteDot(m_PlayMusic.NaturalDuration.TimeSpan.ToString());
 
