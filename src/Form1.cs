@@ -178,7 +178,7 @@ namespace VoiceRecord
 							m_RecordTime = DateTime.Now;
 							// Sets the paused time to zero, because a fresh recording has no
 							// earlier paused segments.
-							m_PausePassedTime = m_RecordTime - m_RecordTime;
+							m_PausePassedTime = TimeSpan.Zero;
 						}
 
 						// 録音開始
@@ -321,7 +321,7 @@ namespace VoiceRecord
 			// 録音チャンネルの初期値はStero
 			m_ChannelList.SelectedIndex = 1;
 			// サンプリングサイズ
-			m_SampleBit.SelectedIndex = 1;
+			m_SampleBit.SelectedIndex = (int)eSampleBit.e16Bit;
 
 			m_Recordtimer.Start();
 		}
