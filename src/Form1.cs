@@ -224,7 +224,7 @@ namespace VoiceRecord
 			// combo boxes in the designer. Changing one list means changing the other.
 			int[] Rates = { 8000, 11025, 16000, 22050, 24000, 32000, 44100, 48000 };
 			short[] ChannelList = { 1, 2 };		// モノラルとステレオ
-			short[] BitRateList = { 8, 16 };		// 16ビット録音：かなり音質が良い
+			short[] SampleBitList = { 8, 16 };		// 16ビット録音：かなり音質が良い
 
 
 			// The last argument is true only when called while ePausing, which happens on the
@@ -232,7 +232,7 @@ namespace VoiceRecord
 			recorder = new SoundRecord(	m_DeviceList.SelectedIndex,							// デバイス番号
 											Rates[RateListcomboBox.SelectedIndex],				// サンプリングレート
 											ChannelList[m_ChannelList.SelectedIndex],	// チャンネル(1:mono,2:stereo)
-											BitRateList[m_SampleBit.SelectedIndex],		// ビットレート(8, 16)
+											SampleBitList[m_SampleBit.SelectedIndex],		// サンプルビット数(8, 16)
 											(state == eState.ePausing)							// ポーズ中から開始するか
 										);
 		}
